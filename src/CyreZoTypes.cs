@@ -243,6 +243,13 @@ namespace CyreZo
 		event DialupConStateChangedDelegate DialupStateChanged;
 	}
 
+	/// <summary>
+	/// Marks an object that an IExporter can write out.
+	/// </summary>
+	public interface IExportable
+	{
+	}
+
 	public interface IExporter
 	{
 		void Export(IExportable exportableObject, ImportExportTargetType sourceType, object sourceValue);
@@ -252,6 +259,13 @@ namespace CyreZo
 	{
 		bool IsCallFromHibernate { get; set; }
 		bool SetHibernateStandByVariables();
+	}
+
+	/// <summary>
+	/// Marks an object that an IImporter can return, such as Profiles.
+	/// </summary>
+	public interface IImportable
+	{
 	}
 
 	public interface IImporter
@@ -400,6 +414,19 @@ namespace CyreZo
 		Registered = 7,
 		Associated = 8,
 		Connected = 9,
+	}
+
+	/// <summary>
+	/// The kinds of network that the Network and Profile subclasses describe.
+	/// </summary>
+	public enum NetworkType
+	{
+		LAN = 0,
+		WLAN = 1,
+		Dialup = 2,
+		Gen25 = 3,
+		Gen3 = 4,
+		BROADBAND = 5,
 	}
 
 	public delegate void NetworksAutoScannedDelegate(NetworkType networkType, Network[] scannedNetworks, int code, string message);
@@ -663,6 +690,16 @@ namespace CyreZo
 	{
 		ASCII = 0,
 		Hexadecimal = 1,
+	}
+
+	/// <summary>
+	/// The 802.11 variants that a WLAN network supports.
+	/// </summary>
+	public enum WLANNetworkType
+	{
+		Dot11a = 0,
+		Dot11b = 1,
+		Dot11g = 2,
 	}
 
 	public enum WLANOpMode

@@ -1623,6 +1623,99 @@ namespace CyreZo
 	}
 
 	/// <summary>
+	/// Collection of network types.
+	/// </summary>
+	public class NetworkTypes: CollectionBase 
+	{
+		/// <summary>
+		/// Add new network type.
+		/// </summary>
+		/// <param name="newType">New network type to append</param>
+		/// <returns>Index of new network type</returns>
+		public int Add(NetworkType newType)
+		{
+			return List.Add(newType);
+		}
+
+		/// <summary>
+		/// Access to network types by index.
+		/// </summary>
+		public NetworkType this[int index]
+		{
+			get
+			{
+				return(NetworkType)List[index];
+			}
+			set
+			{
+				List[index] = value;
+			}
+		}	
+	}
+
+	/// <summary>
+	/// Collection of WLAN network types.
+	/// </summary>
+	public class WLANNetworkTypes: CollectionBase 
+	{
+		/// <summary>
+		/// Add new WLAN network type.
+		/// </summary>
+		/// <param name="newType">New WLAN network type to append</param>
+		/// <returns>Index of new WLAN network type</returns>
+		public int Add(WLANNetworkType newType)
+		{
+			return List.Add(newType);
+		}
+
+		/// <summary>
+		/// Access to WLAN network types by index.
+		/// </summary>
+		public WLANNetworkType this[int index]
+		{
+			get
+			{
+				return(WLANNetworkType)List[index];
+			}
+			set
+			{
+				List[index] = value;
+			}
+		}	
+	}
+
+	/// <summary>
+	/// Phonebook entry.
+	/// </summary>
+	public class PhonebookEntry
+	{
+		/// <summary>
+		/// Name in the entry.
+		/// </summary>
+		public string Identifier;
+		/// <summary>
+		/// Phone number under the entry.
+		/// </summary>
+		public string Phone;
+	}
+
+	/// <summary>
+	/// Phonebook memory settings of a device.
+	/// </summary>
+	[Serializable]
+	public class PhonebookMemory
+	{
+	}
+
+	/// <summary>
+	/// SMS settings of a device.
+	/// </summary>
+	[Serializable]
+	public class SMSSettings
+	{
+	}
+
+	/// <summary>
 	/// Saved Phonebook Entry.
 	/// </summary>
 	public class PhonebookCollection: CollectionBase
