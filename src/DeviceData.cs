@@ -765,7 +765,7 @@ namespace CyreZo
 	/// Base network specific class for extensions.
 	/// </summary>
 	[Serializable]
-	[XmlInclude(typeof(ProfileExtension1))]
+	[XmlInclude(typeof(NetworkExtension1))]
 	public abstract class NetworkExtension
 	{
 	}

@@ -201,20 +201,16 @@ namespace CyreZo
 						for(int i=0; i<refCol.Count; i++)
 						{
 							refElem = refCol[i];
+							// refElem is a copy of the struct, so the changed flag is written back
+							// at its index.
 							if(refElem.RefToPlugin.PluginID == pluginId)
 							{
-								// The match is moved to the end of the collection, so the loop
-								// index will reach it again and visit it a second time. Re-marking
-								// it active on that pass does no harm, but entries that were after
-								// it shift down by one. Whichever entry reaches the old index next
-								// is skipped and keeps its previous Active flag.
-								refCol.Remove(refElem);
 								refElem.Active = true;
 								blnRet = true;
-								refCol.Add(refElem);
 							}
 							else
 								refElem.Active = false;
+							refCol[i] = refElem;
 						}
 					}
 				}

@@ -43,6 +43,7 @@ public class ShortMessage
 
 		public ShortMessage(string strFrom, string strTo, DateTime dtMsgDate, int intRead, string strMessage 
 			, string strMSGID, string strAcknolwedge, DCScheme enDataEncoding, string strPDUMessage,string strCTID)
+			: this()
 		{
 			// Null addresses are stored as empty strings. The other text fields are stored as
 			// given.

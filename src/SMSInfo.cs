@@ -637,7 +637,7 @@ using System.Text.RegularExpressions;
 			else if(objSMS.m_objPhone.TypeOfNumber == TypOfNum.National && intPhoneLen % 2 != 0)
 			{
 				intPhoneLen ++;
-				objSMS.m_strPhone = SMSUtil.ConvertFrom7BitOctets(strRest.Substring(6, intPhoneLen));
+				objSMS.m_strPhone = SMSUtil.ConvertFromSemiOctet(strRest.Substring(6, intPhoneLen));
 				if(objSMS.m_strPhone.EndsWith("F"))
 					objSMS.m_strPhone = objSMS.m_strPhone.Substring(0, intPhoneLen-1);
 

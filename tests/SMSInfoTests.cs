@@ -13,5 +13,14 @@ namespace CyreZo.Tests
 			Assert.Equal("0001000C91447700091032000004D4F29C0E",
 				SMSInfo.ConvertToPDU("+447700900123", "Test", DCScheme.DefaultAlphabet));
 		}
+
+		[Fact]
+		public void ConvertFromPDU_ReadsNationalOddLengthSender()
+		{
+			// Sender 12345 (national, A1), text "Hello", no SMSC.
+			SMSInfo objSMS = SMSInfo.ConvertFromPDU("000405A12143F5000062211361000000" + "05C8329BFD06");
+			Assert.Equal("12345", objSMS.PhoneNo);
+			Assert.Equal("Hello", objSMS.Message);
+		}
 	}
 }
