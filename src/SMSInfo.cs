@@ -606,7 +606,7 @@ using System.Text.RegularExpressions;
 				strPhone = strPDU.Substring(2, intLen * 2);
 				bytTemp = (byte)SMSUtil.ConvertNumFromHexString(strPhone.Substring(0, 2));
 				objSMS.m_objSMSC = new TypOfAddr(bytTemp);
-				objSMS.m_strSMSC = SMSUtil.ConvertFromSemiOctet(strPhone.Substring(2, (intLen * 2) - 2));
+				objSMS.m_strSMSC = SMSUtil.ConvertFromSemiOctet(strPhone.Substring(2, (intLen * 2) - 2)).TrimEnd('F');
 				strRest = strPDU.Substring((intLen * 2) + 2);
 			}
 			else
@@ -623,7 +623,7 @@ using System.Text.RegularExpressions;
 			objSMS.m_objPhone = new TypOfAddr(bytTemp);
 			if(objSMS.m_objPhone.TypeOfNumber == TypOfNum.Unknown)
 			{
-				objSMS.m_strPhone = SMSUtil.ConvertFromSemiOctet(strRest.Substring(6, intPhoneLen + 1));
+				objSMS.m_strPhone = SMSUtil.ConvertFromSemiOctet(strRest.Substring(6, intPhoneLen + intPhoneLen % 2));
 				if(objSMS.m_strPhone.EndsWith("F"))
 				{
 					intPhoneLen ++;
@@ -632,9 +632,11 @@ using System.Text.RegularExpressions;
 			}
 			else if(objSMS.m_objPhone.TypeOfNumber == TypOfNum.Alphanumeric)
 			{
+				// The length counts semi-octets; an odd count still fills its last octet.
+				intPhoneLen += intPhoneLen % 2;
 				objSMS.m_strPhone = SMSUtil.ConvertFrom7BitOctets(strRest.Substring(6, intPhoneLen));
 			}
-			else if(objSMS.m_objPhone.TypeOfNumber == TypOfNum.National && intPhoneLen % 2 != 0)
+			else if(intPhoneLen % 2 != 0)
 			{
 				intPhoneLen ++;
 				objSMS.m_strPhone = SMSUtil.ConvertFromSemiOctet(strRest.Substring(6, intPhoneLen));

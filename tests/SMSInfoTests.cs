@@ -1,3 +1,4 @@
+using System;
 using CyreZo;
 using Xunit;
 
@@ -5,6 +6,15 @@ namespace CyreZo.Tests
 {
 	public class SMSInfoTests
 	{
+		/// <summary>
+		/// Sender +491234567890: 12 digits, international, digits swapped in pairs.
+		/// </summary>
+		private const string Sender = "0C91942143658709";
+		/// <summary>
+		/// Time stamp 26-12-11 16:04:53, time zone 00.
+		/// </summary>
+		private const string TimeStamp = "62211161403500";
+
 		[Fact]
 		public void ConvertToPDU_EncodesInternationalNumberAndDefaultAlphabetText()
 		{
@@ -14,13 +24,109 @@ namespace CyreZo.Tests
 				SMSInfo.ConvertToPDU("+447700900123", "Test", DCScheme.DefaultAlphabet));
 		}
 
-		[Fact]
-		public void ConvertFromPDU_ReadsNationalOddLengthSender()
+		[Theory]
+		[InlineData(DCScheme.UCS2, MsgClass.ImmediateDisplay_0, "180400480069")]
+		[InlineData(DCScheme.UCS2, MsgClass.MESpecific_1, "190400480069")]
+		[InlineData(DCScheme.UCS2, MsgClass.SIMSpecific_2, "1A0400480069")]
+		[InlineData(DCScheme.UCS2, MsgClass.TESpecific_3, "1B0400480069")]
+		[InlineData(DCScheme.UCS2, (MsgClass)4, "080400480069")]
+		[InlineData(DCScheme.DefaultAlphabet, MsgClass.MESpecific_1, "1102C834")]
+		public void ConvertToPDU_WithMessageClass_SetsTheDataCodingScheme(DCScheme enScheme, MsgClass enClass, string strDCSAndUserData)
 		{
-			// Sender 12345 (national, A1), text "Hello", no SMSC.
-			SMSInfo objSMS = SMSInfo.ConvertFromPDU("000405A12143F5000062211361000000" + "05C8329BFD06");
-			Assert.Equal("12345", objSMS.PhoneNo);
+			Assert.Equal("0001000C9194214365870900" + strDCSAndUserData,
+				SMSInfo.ConvertToPDU("+491234567890", "Hi", enScheme, enClass));
+		}
+
+		[Fact]
+		public void ConvertToConcatenatedPDU_SplitsIntoPartsWithConcatenationHeader()
+		{
+			PDUExtract[] arrParts = SMSInfo.ConvertToConcatenatedPDU("+491234567890", new string('a', 200),
+				DCScheme.DefaultAlphabet, 7, MsgClass.MESpecific_1);
+
+			Assert.Equal(2, arrParts.Length);
+			Assert.Equal(152, arrParts[0].OriginalMsg.Length);
+			Assert.Equal(48, arrParts[1].OriginalMsg.Length);
+			// 41 SUBMIT with UDHI, 07 MR, DCS 11, UDL A0 (152 + 8 septets), header 05 00 03 07 02 01, fill 00,
+			// then 133 octets of packed text.
+			Assert.StartsWith("0041070C919421436587090011A005000307020100", arrParts[0].PDUString);
+			Assert.Equal(42 + 266, arrParts[0].PDUString.Length);
+			// UDL 38 (48 + 8 septets), sequence 02, then 42 octets of packed text.
+			Assert.StartsWith("0041070C91942143658709001138050003070202" + "00", arrParts[1].PDUString);
+			Assert.Equal(42 + 84, arrParts[1].PDUString.Length);
+		}
+
+		[Fact]
+		public void ConvertToConcatenatedPDU_RefusesMoreThan255Parts()
+		{
+			Assert.Throws<ApplicationException>(() => SMSInfo.ConvertToConcatenatedPDU("+491234567890",
+				new string('a', 152 * 255 + 1), DCScheme.DefaultAlphabet, 1, MsgClass.ImmediateDisplay_0));
+		}
+
+		[Fact]
+		public void ConvertFromPDU_ReadsSMSCSenderTextAndTimeStamp()
+		{
+			// SMSC +31624000000 (11 digits, F filler), SMS-DELIVER, default alphabet "Hello".
+			SMSInfo objSMS = SMSInfo.ConvertFromPDU("07911326040000F0" + "04" + Sender + "0000" + TimeStamp + "05C8329BFD06");
+
+			Assert.Equal("31624000000", objSMS.SMSCNo);
+			Assert.Equal(TypOfNum.InternationalNumber, objSMS.TypeOfAddress_Of_SMSC.TypeOfNumber);
+			Assert.Equal("+491234567890", objSMS.PhoneNo);
+			Assert.Equal(NumPlan.ISDN_Telephone, objSMS.TypeOfAddress_Of_Phone.NumberingPlan);
 			Assert.Equal("Hello", objSMS.Message);
+			Assert.Equal(DCScheme.DefaultAlphabet, objSMS.SMS_DataCodingScheme.SMSDataEncoding);
+			Assert.Equal(new[] { 12, 11, 16, 4, 53 }, new[] { objSMS.DateTimeStamp.Month, objSMS.DateTimeStamp.Day,
+				objSMS.DateTimeStamp.Hour, objSMS.DateTimeStamp.Minute, objSMS.DateTimeStamp.Second });
+		}
+
+		[Theory]
+		[InlineData("05A12143F5", "12345")]
+		[InlineData("0B919421436587F9", "+49123456789")]
+		[InlineData("048121" + "43", "1234")]
+		[InlineData("07D0D4F29C0E", "Test")]
+		public void ConvertFromPDU_ReadsTheSenderOfEachAddressType(string strAddress, string strExpected)
+		{
+			// National odd length, international odd length, unknown type even length, and
+			// alphanumeric (7 semi-octets), each followed by the text "Hello".
+			SMSInfo objSMS = SMSInfo.ConvertFromPDU("0004" + strAddress + "0000" + TimeStamp + "05C8329BFD06");
+			Assert.Equal(strExpected, objSMS.PhoneNo);
+			Assert.Equal("Hello", objSMS.Message);
+		}
+
+		[Theory]
+		[InlineData("04", "08", "0400480069", "Hi")]
+		[InlineData("44", "00", "0D05000307020100C8329BFD06", "Hello")]
+		[InlineData("44", "08", "0A05000307020100480069", "Hi")]
+		public void ConvertFromPDU_DecodesUCS2AndSkipsTheUserDataHeader(string strFO, string strDCS, string strUserData, string strExpected)
+		{
+			SMSInfo objSMS = SMSInfo.ConvertFromPDU("00" + strFO + Sender + "00" + strDCS + TimeStamp + strUserData);
+			Assert.Equal(strExpected, objSMS.Message);
+		}
+
+		[Theory]
+		[InlineData(0x19, CodeGroup.GeneralCodingWithMsgClass, DCScheme.UCS2, MsgClass.MESpecific_1, false, MsgWaitIndication.OtherMsgWaiting)]
+		[InlineData(0xD9, CodeGroup.StoreMsg, DCScheme.UCS2, MsgClass.ImmediateDisplay_0, true, MsgWaitIndication.FaxWaiting)]
+		[InlineData(0xE2, CodeGroup.StoreMsgUCS2, DCScheme.UCS2, MsgClass.ImmediateDisplay_0, false, MsgWaitIndication.EmailWaiting)]
+		[InlineData(0xF6, CodeGroup.DataCodingMsgClass, DCScheme.EightBitData, MsgClass.SIMSpecific_2, false, MsgWaitIndication.OtherMsgWaiting)]
+		[InlineData(0xF3, CodeGroup.DataCodingMsgClass, DCScheme.DefaultAlphabet, MsgClass.TESpecific_3, false, MsgWaitIndication.OtherMsgWaiting)]
+		public void DataCodingScheme_ReadsEachCodingGroup(int intDCS, CodeGroup enGroup, DCScheme enScheme,
+			MsgClass enClass, bool blnIndication, MsgWaitIndication enWaiting)
+		{
+			DataCodingScheme objDCS = new DataCodingScheme((byte)intDCS);
+			Assert.Equal(enGroup, objDCS.CodingGroup);
+			Assert.Equal(enScheme, objDCS.SMSDataEncoding);
+			Assert.Equal(enClass, objDCS.MessageClass);
+			Assert.Equal(blnIndication, objDCS.IndicationActive);
+			Assert.Equal(enWaiting, objDCS.MessageWaitIndication);
+		}
+
+		[Theory]
+		[InlineData(0x00, VPFormat.VPNotPresent)]
+		[InlineData(0x08, VPFormat.VPPresent_Enhanced)]
+		[InlineData(0x10, VPFormat.VPPresent_Relative)]
+		[InlineData(0x18, VPFormat.VPPresent_Absolute)]
+		public void FirstOctet_ReadsTheValidityPeriodFormat(int intFO, VPFormat enExpected)
+		{
+			Assert.Equal(enExpected, new FirstOctet((byte)intFO).ValidityPeriodFormat);
 		}
 	}
 }
