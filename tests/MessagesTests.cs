@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Xml.Serialization;
 using CyreZo;
 using Xunit;
 
@@ -30,6 +32,57 @@ namespace CyreZo.Tests
 			Assert.Equal("M2", objLog.GetMailDeliveryStatus(objSecond.ID));
 			objLog.MarkasFailed(objSecond);
 			Assert.Equal("Failed", objLog.GetMailDeliveryStatus(objSecond.ID));
+		}
+
+		[Fact]
+		public void ChangeMessageStatus_ResetsFailedOnlyWhenNoMSGIDIsEmpty()
+		{
+			Messages objLog = new Messages();
+			ShortMessage objFailed = NewMessage("+4922", 0, "Failed");
+			objLog.SaveMessage(objFailed);
+			objLog.SaveMessage(NewMessage("+4933", 1, "M2"));
+			ShortMessage objPending = NewMessage("+4944", 0, "");
+			objLog.SaveMessage(objPending);
+			Assert.Equal(2, objLog.GetUnreadMessages());
+
+			Assert.True(objLog.ChangeMessageStatus());
+			Assert.Equal("Failed", objFailed.MSGID);
+
+			objLog.RemoveMessage(objPending);
+			Assert.True(objLog.ChangeMessageStatus());
+			Assert.Equal("", objFailed.MSGID);
+		}
+
+		[Fact]
+		public void RemoveMessage_AnswersFalseForAnUnknownID()
+		{
+			Messages objLog = new Messages();
+			ShortMessage objMessage = NewMessage("+4922", 0, "M1");
+			objLog.SaveMessage(objMessage);
+
+			Assert.False(objLog.RemoveMessage("no such id"));
+			Assert.True(objLog.RemoveMessage(objMessage.ID));
+			Assert.Equal(-1, objLog.GetMessageIndex(objMessage.ID));
+		}
+
+		[Fact]
+		public void Messages_RoundTripThroughXml()
+		{
+			Messages objLog = new Messages();
+			ShortMessage objMessage = NewMessage("+4922", 1, "M1");
+			objMessage.DataEncoding = DCScheme.UCS2;
+			objLog.SaveMessage(objMessage);
+			XmlSerializer objSerializer = new XmlSerializer(typeof(Messages));
+			StringWriter objWriter = new StringWriter();
+			objSerializer.Serialize(objWriter, objLog);
+
+			Messages objRead = (Messages)objSerializer.Deserialize(new StringReader(objWriter.ToString()));
+
+			ShortMessage objBack = Assert.Single(objRead.ShortMessages);
+			Assert.Equal(objMessage.ID, objBack.ID);
+			Assert.Equal("+4922", objBack.To);
+			Assert.Equal(1, objBack.Read);
+			Assert.Equal(DCScheme.UCS2, objBack.DataEncoding);
 		}
 	}
 }

@@ -33,5 +33,46 @@ namespace CyreZo.Tests
 				PluginsTable.Instance.Remove(NetworkType.WLAN);
 			}
 		}
+
+		[Fact]
+		public void RemoveEntry_DropsTheKeyWithItsLastEntryAndOtherwiseOnlyTheMatch()
+		{
+			PluginRefType objFirst = new PluginRefType(false, new TestPlugin("A"), 1, "A.dll");
+			PluginRefType objSecond = new PluginRefType(false, new TestPlugin("B"), 2, "B.dll");
+			PluginsRefCollection refCol = new PluginsRefCollection();
+			refCol.Add(objFirst);
+			refCol.Add(objSecond);
+			PluginsTable.Instance.Add(NetworkType.Dialup, refCol);
+
+			PluginsTable.Instance.Remove(NetworkType.Dialup, new PluginRefType(false, null, 1, "A.dll"));
+			Assert.True(PluginsTable.Instance.Contains(NetworkType.Dialup));
+			Assert.Equal("B.dll", ((PluginRefType)Assert.Single(refCol)).PluginPath);
+
+			PluginsTable.Instance.Remove(NetworkType.Dialup, objSecond);
+			Assert.False(PluginsTable.Instance.Contains(NetworkType.Dialup));
+		}
+
+		[Fact]
+		public void GetExistingPlugin_FindsByPathAndPriorityOrAnswersTheEmptySentinel()
+		{
+			PluginsRefCollection refCol = new PluginsRefCollection();
+			refCol.Add(new PluginRefType(false, new TestPlugin("Low"), 1, "Gen.dll"));
+			refCol.Add(new PluginRefType(true, new TestPlugin("High"), 2, "Gen.dll"));
+			PluginsTable.Instance.Add(NetworkType.Gen25, refCol);
+			try
+			{
+				Assert.Equal("High", PluginsTable.Instance.GetExistingPlugin("Gen.dll", 2).RefToPlugin.PluginID);
+				Assert.Equal("Low", PluginsTable.Instance.GetExistingPlugin("Gen.dll").RefToPlugin.PluginID);
+
+				PluginRefType objNone = PluginsTable.Instance.GetExistingPlugin("Gen.dll", 3);
+				Assert.Null(objNone.RefToPlugin);
+				Assert.Equal("", objNone.PluginPath);
+				Assert.Null(PluginsTable.Instance.GetExistingPlugin("Other.dll").RefToPlugin);
+			}
+			finally
+			{
+				PluginsTable.Instance.Remove(NetworkType.Gen25);
+			}
+		}
 	}
 }
