@@ -439,7 +439,7 @@ namespace CyreZo
 		/// <summary>
 		/// Error occurred while activating a Phonebook on the SIM Phone.
 		/// </summary>
-		public const int IPHONEBOOK_SETACTIVE_MEMORY_FAILED = 50601;
+		public const int IPHONEBOOK_SETACTIVE_MEMORY_FAILED = 50605;
 
 		/// <summary>
 		/// Error occurred while getting active Phonebook on the SIM Phone.

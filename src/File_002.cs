@@ -152,14 +152,14 @@ namespace CyreZo
 			DevicePlugin plugin = null;
 
 			// This Contains check runs outside the lock, so the key can be removed before the lock
-			// is taken. In that case Dictionary[key] returns null and the Count call throws.
+			// is taken. In that case Dictionary[key] returns null and no plugin is found.
 			if(Dictionary.Contains(key))
 			{
 				PluginRefType refElem;
 				lock(Dictionary.SyncRoot)
 				{
 					refCol = (PluginsRefCollection)Dictionary[key];
-					if(refCol.Count > 0)
+					if(refCol != null && refCol.Count > 0)
 					{
 						for(int i=0; i<refCol.Count; i++)
 						{
@@ -188,15 +188,15 @@ namespace CyreZo
 			PluginsRefCollection refCol;
 			bool blnRet = false;
 
-			// Same unlocked check as in GetActivePlugin, with the same race against a concurrent
-			// Remove.
+			// Same unlocked check as in GetActivePlugin, so a concurrent Remove leaves nothing to
+			// activate.
 			if(Dictionary.Contains(key))
 			{
 				PluginRefType refElem;
 				lock(Dictionary.SyncRoot)
 				{
 					refCol = (PluginsRefCollection)Dictionary[key];
-					if(refCol.Count > 0)
+					if(refCol != null && refCol.Count > 0)
 					{
 						for(int i=0; i<refCol.Count; i++)
 						{

@@ -134,8 +134,7 @@ namespace CyreZo
 
 			//IEIs Message Type
 			SMSSubmit = ((bytSource & 0x01) == 1);
-			// SMSDeliver is always set here, whatever the byte holds.
-			SMSDeliver = true;
+			SMSDeliver = ((bytSource & 0x03) == 0);
 			SMSStatusReport = ((bytSource & 0x02) == 2);
 		}
 	}

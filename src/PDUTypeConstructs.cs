@@ -67,14 +67,15 @@ public class ShortMessage
 public class Messages
 {
 	/// <summary>
-	/// The list is static, so every Messages instance shares it, and each constructor call empties
-	/// it for all of them.
+	/// The list is static, so every Messages instance shares it. The first constructor call
+	/// creates it.
 	/// </summary>
 	private static ArrayList arrlstMessages;
 	
 		public Messages()
 		{
-			arrlstMessages = new ArrayList();
+			if(arrlstMessages == null)
+				arrlstMessages = new ArrayList();
 		}
 
 		[XmlElementAttribute("ShortMessage")]

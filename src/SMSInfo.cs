@@ -16,8 +16,8 @@ using System.Text.RegularExpressions;
 		/// </summary>
 		private const int		INT_UDH_UCS2_MAXLEN = 67;
 		/// <summary>
-		/// 152 septets plus the 8 septets used by the header and its fill octet give the 160-septet
-		/// limit.
+		/// 152 septets plus the 7 septets that the header and its fill bit take stay within the
+		/// 160-septet limit.
 		/// </summary>
 		private const int		INT_UDH_DEFALPHABET_MAXLEN = 152;
 		private TypOfAddr		m_objSMSC;
@@ -430,14 +430,10 @@ using System.Text.RegularExpressions;
 				//Sequence number of this message
 				objSB1.Append(SMSUtil.ConvertToHexString(intMsgSeqNo.ToString()));
 
-				// An extra 00 octet follows the header so the packed text starts on an octet
-				// boundary.
-				objSB1.Append(SMSUtil.ConvertToHexString("0"));//skip 3 bits
-
-				strMsg = SMSUtil.ConvertTo7BitOctets(strMessage.ToCharArray(), out intLength);
-				// UDL in septets. The 6 header octets and the fill octet make 7 octets, which is
-				// 56 bits or 8 septets.
-				intLength+=8;
+				// The 6 header octets (48 bits) and one fill bit take the first 7 septets, so the
+				// text is packed after 7 zero septets ('@'), whose first 6 octets the header
+				// replaces. UDL in septets counts those 7.
+				strMsg = SMSUtil.ConvertTo7BitOctets(("@@@@@@@" + strMessage).ToCharArray(), out intLength).Substring(12);
 			}
 
 			objSB.Append(SMSUtil.ConvertToHexString(intLength.ToString()));
@@ -571,10 +567,7 @@ using System.Text.RegularExpressions;
 				//Sequence number of this message
 				objSB1.Append(SMSUtil.ConvertToHexString(intMsgSeqNo.ToString()));
 
-				objSB1.Append(SMSUtil.ConvertToHexString("0"));//skip 3 bits
-
-				strMsg = SMSUtil.ConvertTo7BitOctets(strMessage.ToCharArray(), out intLength);
-				intLength+=8;
+				strMsg = SMSUtil.ConvertTo7BitOctets(("@@@@@@@" + strMessage).ToCharArray(), out intLength).Substring(12);
 			}
 
 			objSB.Append(SMSUtil.ConvertToHexString(intLength.ToString()));
@@ -606,7 +599,7 @@ using System.Text.RegularExpressions;
 				strPhone = strPDU.Substring(2, intLen * 2);
 				bytTemp = (byte)SMSUtil.ConvertNumFromHexString(strPhone.Substring(0, 2));
 				objSMS.m_objSMSC = new TypOfAddr(bytTemp);
-				objSMS.m_strSMSC = SMSUtil.ConvertFromSemiOctet(strPhone.Substring(2, (intLen * 2) - 2)).TrimEnd('F');
+				objSMS.m_strSMSC = SMSUtil.ConvertFromSemiOctet(strPhone.Substring(2, (intLen * 2) - 2));
 				strRest = strPDU.Substring((intLen * 2) + 2);
 			}
 			else
@@ -624,7 +617,7 @@ using System.Text.RegularExpressions;
 			if(objSMS.m_objPhone.TypeOfNumber == TypOfNum.Unknown)
 			{
 				objSMS.m_strPhone = SMSUtil.ConvertFromSemiOctet(strRest.Substring(6, intPhoneLen + intPhoneLen % 2));
-				if(objSMS.m_strPhone.EndsWith("F"))
+				if(intPhoneLen % 2 != 0)
 				{
 					intPhoneLen ++;
 					objSMS.m_strPhone = objSMS.m_strPhone.Substring(0, intPhoneLen-1);
@@ -670,19 +663,20 @@ using System.Text.RegularExpressions;
 			//for concatenation/other UDH
 			if(objSMS.m_objFO.DataFieldBeginsWithHeader)
 			{
-				// UDHL counts the header octets after itself. The extra 2 or 4 characters cover
-				// the UDHL octet and, for 7-bit data, the fill octet used on send.
+				// UDHL counts the header octets after itself. For UCS2 the extra 2 characters cover
+				// the UDHL octet; for 7-bit data the header and its fill bits take whole septets,
+				// counted from the start of the user data.
 				intUDHLen = SMSUtil.ConvertNumFromHexString(strRest.Substring(26 +intPhoneLen,2));
 				if(objSMS.m_objDCS.SMSDataEncoding == DCScheme.UCS2)
 					intSkipChars = 2 +intUDHLen*2;
 				else if(objSMS.m_objDCS.SMSDataEncoding == DCScheme.DefaultAlphabet)
-					intSkipChars= 4 + intUDHLen*2;
+					intSkipChars= ((intUDHLen + 1) * 8 + 6) / 7;
 			}
 
 			if(objSMS.m_objDCS.SMSDataEncoding == DCScheme.UCS2)
 				objSMS.m_strMsg = SMSUtil.ConvertFromHexString(strRest.Substring(26 + intPhoneLen+intSkipChars, (intUDLen*2) - intSkipChars));
 			else if(objSMS.m_objDCS.SMSDataEncoding == DCScheme.DefaultAlphabet)
-				objSMS.m_strMsg = SMSUtil.ConvertFrom7BitOctets(strRest.Substring(26 +intPhoneLen+intSkipChars));
+				objSMS.m_strMsg = SMSUtil.ConvertFrom7BitOctets(strRest.Substring(26 +intPhoneLen)).Substring(intSkipChars);
 
 			return objSMS;
 		}

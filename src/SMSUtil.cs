@@ -9,6 +9,13 @@ namespace CyreZo
 	public class SMSUtil
 	{
 		/// <summary>
+		/// The GSM 03.38 default alphabet: the character at each index is the one that the septet
+		/// of that value stands for. 0x1B escapes to the extension table.
+		/// </summary>
+		private const string GSM_ALPHABET = "@£$¥èéùìòÇ\nØø\rÅåΔ_ΦΓΛΩΠΨΣΘΞ\u001BÆæßÉ !\"#¤%&'()*+,-./0123456789:;<=>?"
+			+ "¡ABCDEFGHIJKLMNOPQRSTUVWXYZÄÖÑÜ§¿abcdefghijklmnopqrstuvwxyzäöñüà";
+
+		/// <summary>
 		/// Construtor
 		/// </summary>
 		public SMSUtil()
@@ -35,9 +42,10 @@ namespace CyreZo
 		/// <returns>the equivalent datetime</returns>
 		public static DateTime ConvertToDateTime(string strSemiOctetV)
 		{
-			// Reads seven consecutive semi-octet pairs and passes them in order to the
-			// seven-integer DateTime constructor. Any out-of-range value throws.
-			return(new DateTime(Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(0, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(2, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(4, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(6, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(8, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(10, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(12, 2)))));		
+			// Reads the first six semi-octet pairs, year (20xx), month, day, hour, minute and
+			// second, into a DateTime. The seventh pair, the time zone, is not read, so the stamp is
+			// the service centre's local time. Any out-of-range value throws.
+			return(new DateTime(2000 + Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(0, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(2, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(4, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(6, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(8, 2))),Int32.Parse(SMSUtil.ConvertFromSemiOctet(strSemiOctetV.Substring(10, 2)))));		
 		}
 
 		/// <summary>
@@ -79,20 +87,15 @@ namespace CyreZo
 			if(strV.Length == 0)
 				throw new ApplicationException("Empty string.");
 
-			// Drops a trailing F filler before swapping, so "214365" becomes "123456". The output
-			// is uppercased.
-			if(strV.Substring(strV.Length - 1, 1).ToUpper() == "F")
-			{
-				strV = strV.Substring(0, strV.Length - 1);
-			}
-
+			// Swaps the digits in each pair and drops the F filler that the swap moves to the
+			// end, so "2143F5" becomes "12345". The output is uppercased.
 			StringBuilder strB = new StringBuilder();
 			for(int i = 0; i < strV.Length; i+=2)
 			{
 				strB.Append(strV.Substring(i + 1, 1));
 				strB.Append(strV.Substring(i, 1));
 			}
-			return(strB.ToString().ToUpper());
+			return(strB.ToString().ToUpper().TrimEnd('F'));
 		}
 
 
@@ -191,11 +194,11 @@ namespace CyreZo
 			if(chrarrSource.Length == 0)
 				throw new ApplicationException("Empty array.");
 
-			// Encoder for the Text message in Default Alphabet (7bit) encoding
-			System.Text.Encoder objEncoder = Encoding.ASCII.GetEncoder();
-			byte[] bytarrSource = new byte[objEncoder.GetByteCount(chrarrSource, 0, 
-				chrarrSource.Length, true)];
-			objEncoder.GetBytes(chrarrSource, 0, chrarrSource.Length, bytarrSource, 0, true);
+			// Each character of the Text message takes its Default Alphabet (7bit) code; one that
+			// the alphabet lacks becomes '?'.
+			byte[] bytarrSource = new byte[chrarrSource.Length];
+			for(int i = 0; i < chrarrSource.Length; i++)
+				bytarrSource[i] = (byte)(GSM_ALPHABET.IndexOf(chrarrSource[i]) >= 0 ? GSM_ALPHABET.IndexOf(chrarrSource[i]) : 0x3F);
 
 			//Convert to binary
 			string[] strarrSource = new string[bytarrSource.Length];
@@ -287,11 +290,10 @@ namespace CyreZo
 			for(int i2 = 0; i2 < strarrChrs.Length; i2++)
 			{
 				k = Convert.ToInt32(strarrChrs[i2], 2);
-				// Only letters, digits, punctuation and whitespace are kept. Other decoded values
-				// are dropped without any error.
-				if(Char.IsLetterOrDigit(Convert.ToChar(k)) || Char.IsPunctuation(Convert.ToChar(k))
-						|| Char.IsWhiteSpace(Convert.ToChar(k)))
-					strB.Append(Convert.ToChar(k));
+				// Each septet is read through the default alphabet. A last zero septet that only
+				// fills the 7 spare bits of the last octet is padding and is dropped.
+				if(i2 < strarrChrs.Length - 1 || bytarrBytes.Length % 7 != 0 || k != 0)
+					strB.Append(GSM_ALPHABET[k]);
 			}
 
 			return(strB.ToString());

@@ -12,6 +12,11 @@ namespace CyreZo.Tests
 	/// </summary>
 	public class MessagesTests
 	{
+		public MessagesTests()
+		{
+			new Messages().DeleteAllMessages();
+		}
+
 		private static ShortMessage NewMessage(string strTo, int intRead, string strMSGID)
 		{
 			return new ShortMessage("+4911", strTo, new DateTime(2026, 12, 1), intRead, "Hi", strMSGID, "", DCScheme.DefaultAlphabet, "", "");
@@ -32,6 +37,17 @@ namespace CyreZo.Tests
 			Assert.Equal("M2", objLog.GetMailDeliveryStatus(objSecond.ID));
 			objLog.MarkasFailed(objSecond);
 			Assert.Equal("Failed", objLog.GetMailDeliveryStatus(objSecond.ID));
+		}
+
+		[Fact]
+		public void ANewMessagesInstance_KeepsTheSharedLog()
+		{
+			Messages objLog = new Messages();
+			ShortMessage objMessage = NewMessage("+4922", 0, "M1");
+			objLog.SaveMessage(objMessage);
+			new Messages();
+
+			Assert.Equal(0, objLog.GetMessageIndex(objMessage.ID));
 		}
 
 		[Fact]

@@ -46,13 +46,13 @@ namespace CyreZo.Tests
 			Assert.Equal(2, arrParts.Length);
 			Assert.Equal(152, arrParts[0].OriginalMsg.Length);
 			Assert.Equal(48, arrParts[1].OriginalMsg.Length);
-			// 41 SUBMIT with UDHI, 07 MR, DCS 11, UDL A0 (152 + 8 septets), header 05 00 03 07 02 01, fill 00,
-			// then 133 octets of packed text.
-			Assert.StartsWith("0041070C919421436587090011A005000307020100", arrParts[0].PDUString);
-			Assert.Equal(42 + 266, arrParts[0].PDUString.Length);
-			// UDL 38 (48 + 8 septets), sequence 02, then 42 octets of packed text.
-			Assert.StartsWith("0041070C91942143658709001138050003070202" + "00", arrParts[1].PDUString);
-			Assert.Equal(42 + 84, arrParts[1].PDUString.Length);
+			// 41 SUBMIT with UDHI, 07 MR, DCS 11, UDL 9F (7 + 152 septets), header 05 00 03 07 02 01,
+			// then one fill bit and the packed text (C2 is the fill bit and 'a'), 134 octets.
+			Assert.StartsWith("0041070C9194214365870900119F050003070201C2", arrParts[0].PDUString);
+			Assert.Equal(40 + 268, arrParts[0].PDUString.Length);
+			// UDL 37 (7 + 48 septets), sequence 02, then 43 octets.
+			Assert.StartsWith("0041070C91942143658709001137050003070202" + "C2", arrParts[1].PDUString);
+			Assert.Equal(40 + 86, arrParts[1].PDUString.Length);
 		}
 
 		[Fact]
@@ -74,18 +74,18 @@ namespace CyreZo.Tests
 			Assert.Equal(NumPlan.ISDN_Telephone, objSMS.TypeOfAddress_Of_Phone.NumberingPlan);
 			Assert.Equal("Hello", objSMS.Message);
 			Assert.Equal(DCScheme.DefaultAlphabet, objSMS.SMS_DataCodingScheme.SMSDataEncoding);
-			Assert.Equal(new[] { 12, 11, 16, 4, 53 }, new[] { objSMS.DateTimeStamp.Month, objSMS.DateTimeStamp.Day,
-				objSMS.DateTimeStamp.Hour, objSMS.DateTimeStamp.Minute, objSMS.DateTimeStamp.Second });
+			Assert.Equal(new DateTime(2026, 12, 11, 16, 4, 53), objSMS.DateTimeStamp);
 		}
 
 		[Theory]
 		[InlineData("05A12143F5", "12345")]
 		[InlineData("0B919421436587F9", "+49123456789")]
 		[InlineData("048121" + "43", "1234")]
+		[InlineData("05812143F5", "12345")]
 		[InlineData("07D0D4F29C0E", "Test")]
 		public void ConvertFromPDU_ReadsTheSenderOfEachAddressType(string strAddress, string strExpected)
 		{
-			// National odd length, international odd length, unknown type even length, and
+			// National odd length, international odd length, unknown type even and odd length, and
 			// alphanumeric (7 semi-octets), each followed by the text "Hello".
 			SMSInfo objSMS = SMSInfo.ConvertFromPDU("0004" + strAddress + "0000" + TimeStamp + "05C8329BFD06");
 			Assert.Equal(strExpected, objSMS.PhoneNo);
@@ -94,7 +94,7 @@ namespace CyreZo.Tests
 
 		[Theory]
 		[InlineData("04", "08", "0400480069", "Hi")]
-		[InlineData("44", "00", "0D05000307020100C8329BFD06", "Hello")]
+		[InlineData("44", "00", "0C050003070201" + "906536FB0D", "Hello")]
 		[InlineData("44", "08", "0A05000307020100480069", "Hi")]
 		public void ConvertFromPDU_DecodesUCS2AndSkipsTheUserDataHeader(string strFO, string strDCS, string strUserData, string strExpected)
 		{
@@ -127,6 +127,16 @@ namespace CyreZo.Tests
 		public void FirstOctet_ReadsTheValidityPeriodFormat(int intFO, VPFormat enExpected)
 		{
 			Assert.Equal(enExpected, new FirstOctet((byte)intFO).ValidityPeriodFormat);
+		}
+
+		[Theory]
+		[InlineData(0x04, false, true, false)]
+		[InlineData(0x11, true, false, false)]
+		[InlineData(0x02, false, false, true)]
+		public void FirstOctet_ReadsTheMessageType(int intFO, bool blnSubmit, bool blnDeliver, bool blnStatusReport)
+		{
+			FirstOctet objFO = new FirstOctet((byte)intFO);
+			Assert.Equal(new[] { blnSubmit, blnDeliver, blnStatusReport }, new[] { objFO.SMSSubmit, objFO.SMSDeliver, objFO.SMSStatusReport });
 		}
 	}
 }

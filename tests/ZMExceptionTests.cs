@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using CyreZo;
 using Xunit;
 
@@ -16,6 +18,16 @@ namespace CyreZo.Tests
 			Assert.Equal("wrong device", objError.Message);
 			Assert.Same(objInner, objError.InnerException);
 			Assert.IsAssignableFrom<ApplicationException>(objError);
+		}
+
+		[Fact]
+		public void ErrorCodesOfEachConstantsClass_AreDistinct()
+		{
+			foreach (Type objConstants in typeof(PhonebookConstants).Assembly.GetTypes().Where(t => t.Name.EndsWith("Constants")))
+			{
+				int[] arrCodes = objConstants.GetFields(BindingFlags.Public | BindingFlags.Static).Select(f => (int)f.GetValue(null)).ToArray();
+				Assert.True(arrCodes.Length == arrCodes.Distinct().Count(), objConstants.Name);
+			}
 		}
 	}
 }
