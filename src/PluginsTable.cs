@@ -412,14 +412,14 @@ namespace CyreZo
 			}
 		}
 
-		public void UnloadPluginsMap(NetworkType m_networkType)
+		public void UnloadPluginsMap(NetworkType enType)
 		{
 			try
 			{
 				System.Threading.Monitor.Enter(this);
 
 				if (entries != null)
-					entries.RemoveEntryForNetwork(m_networkType);
+					entries.RemoveEntryForNetwork(enType);
 			}
 			catch (Exception e)
 			{

@@ -174,11 +174,11 @@ namespace CyreZo
 
 			// Get characters from bytes
 			System.Text.Decoder objDecoder = new UnicodeEncoding(true, false).GetDecoder();
-			char[] chartarrTemp = new char[objDecoder.GetCharCount(bytarrBytes, 0, bytarrBytes.Length)];
-			objDecoder.GetChars(bytarrBytes, 0, bytarrBytes.Length, chartarrTemp, 0);
+			char[] chrarrTemp = new char[objDecoder.GetCharCount(bytarrBytes, 0, bytarrBytes.Length)];
+			objDecoder.GetChars(bytarrBytes, 0, bytarrBytes.Length, chrarrTemp, 0);
 
 			// Create string and return it
-			return(new string(chartarrTemp));
+			return(new string(chrarrTemp));
 		}
 
 		/// <summary>
