@@ -94,10 +94,9 @@ public class Messages
 				// A null value leaves the list unchanged. Otherwise the list is replaced with the
 				// given items.
 				if (value == null) return;
-				ShortMessage[] inShortMsgs = (ShortMessage[])value;
 				arrlstMessages.Clear();
-				foreach (ShortMessage enum_Var in inShortMsgs)
-					arrlstMessages.Add(enum_Var);
+				foreach (ShortMessage objMessage in value)
+					arrlstMessages.Add(objMessage);
 			}
 		}
 

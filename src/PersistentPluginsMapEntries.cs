@@ -327,10 +327,7 @@ namespace CyreZo
 			}
 			catch (Exception ex)
 			{
-				savedData = new PersistentPluginsMapEntries();
-				// The empty collection assigned above is never returned, because the exception
-				// propagates. A missing or unreadable file always surfaces as
-				// ApplicationException.
+				// A missing or unreadable file always surfaces as ApplicationException.
 				throw new ApplicationException("Unable to load plugin map.",ex);
 			}
 			finally 

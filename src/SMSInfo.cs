@@ -588,7 +588,7 @@ using System.Text.RegularExpressions;
 			// (FO, OA, PID, DCS, SCTS, UDL, UD). All offsets are hex-character positions.
 			int intLen, intPhoneLen, intUDLen;
 			byte bytTemp;
-			string strPhone, strRest,strRestTemp, strFOHex,strDCSHex;
+			string strPhone, strRest, strFOHex,strDCSHex;
 			SMSInfo objSMS = new SMSInfo();
 
 			intLen = SMSUtil.ConvertNumFromHexString(strPDU.Substring(0, 2));
@@ -644,8 +644,7 @@ using System.Text.RegularExpressions;
 				objSMS.m_strPhone="+"+objSMS.m_strPhone;
 
 
-			// TP-PID, which is read but not stored.
-			strRestTemp = strRest.Substring(6 + intPhoneLen, 2);
+			// The DCS follows the TP-PID, which is not read.
 			strDCSHex = strRest.Substring(8 + intPhoneLen, 2);
 
 			objSMS.m_objDCS = new DataCodingScheme((byte)SMSUtil.ConvertNumFromHexString(strDCSHex));

@@ -143,7 +143,7 @@ namespace CyreZo
 
 			StringBuilder strB = new StringBuilder();
 			for(int i = 0; i < bytarrSource.Length; i++)
-				strB.Append(Convert.ToString((byte)bytarrSource[i], 16).PadLeft(2, '0'));
+				strB.Append(Convert.ToString(bytarrSource[i], 16).PadLeft(2, '0'));
 
 			return(strB.ToString().ToUpper());
 		}
